@@ -1023,7 +1023,7 @@ namespace AxCALENDARLib
             }
 			// Printing is done entirely by the control. No PrintDocument or dialog from Windows
 			// Forms is involved here.
-			this.ocx.Print();
+			this.ocx.PrintCalendar();
 		}
 		/// <summary>
         /// Method SetUnicodeDayCaptions.
@@ -1168,6 +1168,24 @@ namespace AxCALENDARLib
             catch (System.Exception)
             {
             }
+		}
+
+		/// <summary>
+		/// Converts an OLE colour to a Color. These hide AxHost's helpers of the same names, which
+		/// Mono leaves unimplemented.
+		/// </summary>
+		private static new System.Drawing.Color GetColorFromOleColor(System.UInt32 color)
+		{
+			return System.Drawing.ColorTranslator.FromOle((int)color);
+		}
+
+		/// <summary>
+		/// Converts a Color to an OLE colour. Alpha is dropped, so a translucent colour reads back
+		/// opaque.
+		/// </summary>
+		private static new System.UInt32 GetOleColorFromColor(System.Drawing.Color color)
+		{
+			return (System.UInt32)System.Drawing.ColorTranslator.ToOle(color);
 		}
 		#endregion
 		
