@@ -587,12 +587,12 @@ namespace CALENDARLib
         }
 
         /// <summary>
-        /// This calls the class's Finalize directly, then suppresses finalization so the garbage
+        /// This runs the finalizer's cleanup directly, then suppresses finalization so the garbage
         /// collector does not run the same cleanup a second time.
         /// </summary>
         public void Dispose()
         {
-            this.Finalize();
+            this.ReleaseEventSinks();
             System.GC.SuppressFinalize(this);
         }
     }

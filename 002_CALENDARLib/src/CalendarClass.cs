@@ -323,13 +323,16 @@ namespace CALENDARLib
             remove { this.remove_OnDayDblClickUnicode(value); }
         }
 
+        ~_DCalendarEvents_EventProvider()
+        {
+            this.ReleaseEventSinks();
+        }
+
         /// <summary>
         /// Unadvises every sink still listed and releases the connection point, under the same
         /// lock as add and remove. A failure here is swallowed, as in AxCalendar.DetachSink.
         /// </summary>
-#pragma warning disable 0465
-        public void Finalize()
-#pragma warning restore 0465
+        private void ReleaseEventSinks()
         {
             try
             {

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using CALENDARLib;
 using CalendarOcx;
@@ -13,11 +14,11 @@ namespace AxCALENDARLib.Tests
     {
         private readonly CalendarControl ocx = new CalendarControl();
         private readonly _DCalendarEvents_Event provider;
+        private readonly Type providerType = typeof(_DCalendarEvents_Event).GetCustomAttribute<ComEventInterfaceAttribute>().EventProvider;
 
         public EventProviderTests()
         {
             // The runtime finds the provider through the event interface's attribute and hands it the control.
-            Type providerType = typeof(_DCalendarEvents_Event).GetCustomAttribute<ComEventInterfaceAttribute>().EventProvider;
             provider = (_DCalendarEvents_Event)Activator.CreateInstance(providerType, new object[] { ocx });
         }
 
@@ -49,6 +50,25 @@ namespace AxCALENDARLib.Tests
             ocx.Activate();
 
             Assert.Equal(new[] { "second" }, seen);
+        }
+
+        [Fact]
+        public void ProviderLeftToTheCollectorUnadvisesItsSinks()
+        {
+            int calls = 0;
+            AdviseWithAProviderNobodyKeeps(() => calls++);
+            GC.Collect();
+            GC.WaitForPendingFinalizers();
+
+            ocx.Activate();
+
+            Assert.Equal(0, calls);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private void AdviseWithAProviderNobodyKeeps(_DCalendarEvents_ActivateEventHandler handler)
+        {
+            ((_DCalendarEvents_Event)Activator.CreateInstance(providerType, new object[] { ocx })).Activate += handler;
         }
     }
 }
