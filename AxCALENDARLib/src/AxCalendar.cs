@@ -78,8 +78,7 @@ namespace AxCALENDARLib
      
                 // Reading Month requires the ocx. Before AttachInterfaces has run, or after it
                 // failed, the check above throws InvalidActiveXStateException with PropertyGet.
-                System.Int16 retVal = this.ocx.Month;
-                return retVal;
+                return this.ocx.Month;
 			}
 			set 
             {
@@ -110,8 +109,7 @@ namespace AxCALENDARLib
                     throw new AxHost.InvalidActiveXStateException("Year", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
      
-                System.Int16 retVal = this.ocx.Year;
-                return retVal;
+                return this.ocx.Year;
 			}
 			set 
             {
@@ -136,8 +134,7 @@ namespace AxCALENDARLib
                 {
                     throw new AxHost.InvalidActiveXStateException("MonthYearFont", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                System.String retVal = this.ocx.MonthYearFont;
-                return retVal;
+                return this.ocx.MonthYearFont;
 			}
 			set 
             {
@@ -160,8 +157,7 @@ namespace AxCALENDARLib
                 {
                     throw new AxHost.InvalidActiveXStateException("DayFont", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                System.String retVal = this.ocx.DayFont;
-                return retVal;
+                return this.ocx.DayFont;
 			}
 			set 
             {
@@ -262,8 +258,7 @@ namespace AxCALENDARLib
                 {
                     throw new AxHost.InvalidActiveXStateException("DayTextFont", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                System.String retVal = this.ocx.DayTextFont;
-                return retVal;
+                return this.ocx.DayTextFont;
 			}
 			set 
             {
@@ -310,8 +305,7 @@ namespace AxCALENDARLib
                 {
                     throw new AxHost.InvalidActiveXStateException("DayCaptionFont", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                System.String retVal = this.ocx.DayCaptionFont;
-                return retVal;
+                return this.ocx.DayCaptionFont;
 			}
 			set 
             {
@@ -387,8 +381,7 @@ namespace AxCALENDARLib
                 {
                     throw new AxHost.InvalidActiveXStateException("ShowYear", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                System.Boolean retVal = this.ocx.ShowYear;
-                return retVal;
+                return this.ocx.ShowYear;
 			}
 			set 
             {
@@ -411,8 +404,7 @@ namespace AxCALENDARLib
                 {
                     throw new AxHost.InvalidActiveXStateException("ShowMonth", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                System.Boolean retVal = this.ocx.ShowMonth;
-                return retVal;
+                return this.ocx.ShowMonth;
 			}
 			set 
             {
@@ -435,8 +427,7 @@ namespace AxCALENDARLib
                 {
                     throw new AxHost.InvalidActiveXStateException("LicenseKey", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                System.String retVal = this.ocx.LicenseKey;
-                return retVal;
+                return this.ocx.LicenseKey;
 			}
 			set 
             {
@@ -485,8 +476,7 @@ namespace AxCALENDARLib
                 {
                     throw new AxHost.InvalidActiveXStateException("DayTextFontSize", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                System.Int16 retVal = this.ocx.DayTextFontSize;
-                return retVal;
+                return this.ocx.DayTextFontSize;
 			}
 			set 
             {
@@ -512,8 +502,7 @@ namespace AxCALENDARLib
                     throw new AxHost.InvalidActiveXStateException("Day", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
      
-                System.Int16 retVal = this.ocx.Day;
-                return retVal;
+                return this.ocx.Day;
 			}
 			set 
             {
@@ -538,8 +527,7 @@ namespace AxCALENDARLib
                 {
                     throw new AxHost.InvalidActiveXStateException("MonthYearSwap", AxHost.ActiveXInvokeKind.PropertyGet);
                 }
-                System.Boolean retVal = this.ocx.MonthYearSwap;
-                return retVal;
+                return this.ocx.MonthYearSwap;
 			}
 			set 
             {
@@ -806,8 +794,7 @@ namespace AxCALENDARLib
 			// clrHighLight is a raw OLE colour, not a Color, while GetHighLightDay returns a
 			// Color. To highlight with a Color, convert it first, for example with
 			// ColorTranslator.ToOle. Color.Blue becomes 0x00FF0000.
-			System.Boolean retVal = this.ocx.SetHighLightDay(iYear, iMonth, iDay, clrHighLight);
-			return retVal;
+			return this.ocx.SetHighLightDay(iYear, iMonth, iDay, clrHighLight);
 		}
 		/// <summary>
         /// Method SetDayCaptions.
@@ -823,8 +810,7 @@ namespace AxCALENDARLib
             }
 			// The return value is the control's own success flag. This wrapper raises no exception
 			// when it reports false.
-			System.Boolean retVal = this.ocx.SetDayCaptions(iIndex, strCaption);
-			return retVal;
+			return this.ocx.SetDayCaptions(iIndex, strCaption);
 		}
 		/// <summary>
         /// Method SetMonthCaptions.
@@ -840,8 +826,7 @@ namespace AxCALENDARLib
             }
 			// As with SetDayCaptions, failure shows only as a false return, and no index check is
 			// made here.
-			System.Boolean retVal = this.ocx.SetMonthCaptions(iIndex, strCaption);
-			return retVal;
+			return this.ocx.SetMonthCaptions(iIndex, strCaption);
 		}
 		/// <summary>
         /// Method SetText.
@@ -873,8 +858,7 @@ namespace AxCALENDARLib
             }
 			// The lookup uses year, month and day. Text attached through SetText is therefore read
 			// back with the date the control applies to that day.
-			System.String retVal = this.ocx.GetText(iYear, iMonth, iDay);
-			return retVal;
+			return this.ocx.GetText(iYear, iMonth, iDay);
 		}
 		/// <summary>
         /// Method GetHighLightDay.
@@ -888,10 +872,9 @@ namespace AxCALENDARLib
             {
                 throw new AxHost.InvalidActiveXStateException("GetHighLightDay", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-			System.UInt32 retVal = this.ocx.GetHighLightDay(iYear, iMonth, iDay);
 			// The stored highlight is returned as an OLE colour and converted to Color here. This
 			// keeps the getter consistent with the colour properties.
-			return GetColorFromOleColor(retVal);
+			return GetColorFromOleColor(this.ocx.GetHighLightDay(iYear, iMonth, iDay));
 		}
 		/// <summary>
         /// Method GetHighLightDayCount.
@@ -907,8 +890,7 @@ namespace AxCALENDARLib
             }
 			// This count, together with FindHighLightDay and FindHighLightDayColor, lets callers
 			// walk every highlighted day by index.
-			System.Int16 retVal =  this.ocx.GetHighLightDayCount();
-			return retVal;
+			return this.ocx.GetHighLightDayCount();
 		}
 		/// <summary>
         /// Method FindHighLightDay.
@@ -924,8 +906,7 @@ namespace AxCALENDARLib
             }
 			// The highlighted day is returned as a string, not a date. Its format is defined by
 			// the control.
-			System.String retVal = this.ocx.FindHighLightDay(iIndex);
-			return retVal;
+			return this.ocx.FindHighLightDay(iIndex);
 		}
 		/// <summary>
         /// Method FindHighLightDayColor.
@@ -939,10 +920,9 @@ namespace AxCALENDARLib
             {
                 throw new AxHost.InvalidActiveXStateException("FindHighLightDayColor", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
-			System.UInt32 retVal = this.ocx.FindHighLightDayColor(iIndex);
 			// This converts the OLE colour the control stores for the indexed highlight entry into
 			// a Color, in the same way as GetHighLightDay.
-			return GetColorFromOleColor(retVal);
+			return GetColorFromOleColor(this.ocx.FindHighLightDayColor(iIndex));
 		}
 		/// <summary>
         /// Method GetTextCount.
@@ -957,8 +937,7 @@ namespace AxCALENDARLib
                 throw new AxHost.InvalidActiveXStateException("GetTextCount", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 			// This count is the bound for the iIndex passed to FindTextDay and FindText.
-			System.Int16 retVal =  this.ocx.GetTextCount();
-			return retVal;
+			return this.ocx.GetTextCount();
 		}
 		/// <summary>
         /// Method FindTextDay.
@@ -974,8 +953,7 @@ namespace AxCALENDARLib
             }
 			// This returns the day of the indexed text entry as a string. FindText with the same
 			// index returns that entry's text.
-			System.String retVal = this.ocx.FindTextDay(iIndex);
-			return retVal;
+			return this.ocx.FindTextDay(iIndex);
 		}
 		/// <summary>
         /// Method FindText.
@@ -990,8 +968,7 @@ namespace AxCALENDARLib
                 throw new AxHost.InvalidActiveXStateException("FindText", AxHost.ActiveXInvokeKind.MethodInvoke);
             }
 			// The index is the same one used by FindTextDay for the matching entry.
-			System.String retVal = this.ocx.FindText(iIndex);
-			return retVal;
+			return this.ocx.FindText(iIndex);
 		}
 		/// <summary>
         /// Method Redraw.
@@ -1039,8 +1016,7 @@ namespace AxCALENDARLib
             }
 			// strCaption is passed by reference. The control may replace the string, and any
 			// change is visible to the caller after the call.
-			System.Boolean retVal = this.ocx.SetUnicodeDayCaptions(iIndex, ref strCaption);
-			return retVal;
+			return this.ocx.SetUnicodeDayCaptions(iIndex, ref strCaption);
 		}
 		/// <summary>
         /// Method SetUnicodeMonthCaptions.
@@ -1056,8 +1032,7 @@ namespace AxCALENDARLib
             }
 			// strCaption is passed by reference, so the caller's variable may hold a different
 			// string when this returns.
-			System.Boolean retVal = this.ocx.SetUnicodeMonthCaptions(iIndex, ref strCaption);
-			return retVal;
+			return this.ocx.SetUnicodeMonthCaptions(iIndex, ref strCaption);
 		}
 		/// <summary>
         /// Method SetUnicodeText.
