@@ -26,17 +26,17 @@ namespace AxCALENDARLib
 
         private AxHost.ConnectionPointCookie cookie;
 
-		private _DCalendarEvents_OnDayClickEventHandler _DCalendarEvents_OnDayClickEvent;
+		private _DCalendarEvents_OnDayClickEventHandler onDayClickHandlers;
 
-		private _DCalendarEvents_OnDayDblClickEventHandler _DCalendarEvents_OnDayDblClickEvent;
+		private _DCalendarEvents_OnDayDblClickEventHandler onDayDblClickHandlers;
 
-		private EventHandler _DCalendarEvents_ActivateEvent;
+		private EventHandler activateHandlers;
 
-		private _DCalendarEvents_OnRightClickEventHandler _DCalendarEvents_OnRightClickEvent;
+		private _DCalendarEvents_OnRightClickEventHandler onRightClickHandlers;
 
-		private _DCalendarEvents_OnDayClickUnicodeEventHandler _DCalendarEvents_OnDayClickUnicodeEvent;
+		private _DCalendarEvents_OnDayClickUnicodeEventHandler onDayClickUnicodeHandlers;
 
-		private _DCalendarEvents_OnDayDblClickUnicodeEventHandler _DCalendarEvents_OnDayDblClickUnicodeEvent;
+		private _DCalendarEvents_OnDayDblClickUnicodeEventHandler onDayDblClickUnicodeHandlers;
 		
 		#region Constructor
         
@@ -554,41 +554,40 @@ namespace AxCALENDARLib
 		{
 			add
             {
-				_DCalendarEvents_OnDayClickEventHandler handler = _DCalendarEvents_OnDayClickEvent;
-                _DCalendarEvents_OnDayClickEventHandler handler2;
+				_DCalendarEvents_OnDayClickEventHandler current = onDayClickHandlers;
+                _DCalendarEvents_OnDayClickEventHandler expected;
                 do
                 {
-                    handler2 = handler;
+                    expected = current;
                     // Delegate.Combine with a null current list returns value itself. The first
                     // subscriber therefore needs no special case.
-                    _DCalendarEvents_OnDayClickEventHandler handler3 = (_DCalendarEvents_OnDayClickEventHandler)System.Delegate.Combine(handler2, value);
+                    _DCalendarEvents_OnDayClickEventHandler updated = (_DCalendarEvents_OnDayClickEventHandler)System.Delegate.Combine(expected, value);
                     // This is a lock-free update. The combined list is stored only if the field
                     // still holds the list that was read. If another thread changed it first,
                     // CompareExchange returns the newer list and the loop retries with it, so no
                     // concurrent subscription is lost.
-                    handler = Interlocked.CompareExchange(ref _DCalendarEvents_OnDayClickEvent, handler3, handler2);
+                    current = Interlocked.CompareExchange(ref onDayClickHandlers, updated, expected);
                 }
-                while (((object)handler != (object)handler2));
+                while (((object)current != (object)expected));
             }
 
 			remove
             {
-				_DCalendarEvents_OnDayClickEventHandler handler = _DCalendarEvents_OnDayClickEvent;
-                _DCalendarEvents_OnDayClickEventHandler handler2;
+				_DCalendarEvents_OnDayClickEventHandler current = onDayClickHandlers;
+                _DCalendarEvents_OnDayClickEventHandler expected;
                 do
                 {
-                    handler2 = handler;
+                    expected = current;
                     // Delegate.Remove takes out the last occurrence of value only. A handler added
                     // twice must be removed twice. Removing a handler that is not subscribed
                     // leaves the list unchanged. Removing the last handler leaves null, and the
                     // Raise methods test for null.
-                    _DCalendarEvents_OnDayClickEventHandler handler3 = (_DCalendarEvents_OnDayClickEventHandler)System.Delegate.Remove(handler2, value);
+                    _DCalendarEvents_OnDayClickEventHandler updated = (_DCalendarEvents_OnDayClickEventHandler)System.Delegate.Remove(expected, value);
                     // This is the same compare-and-retry rule as in add. The loop ends only when
                     // the exchange replaced exactly the list this pass started from.
-                    handler = Interlocked.CompareExchange(ref _DCalendarEvents_OnDayClickEvent, handler3, handler2);
+                    current = Interlocked.CompareExchange(ref onDayClickHandlers, updated, expected);
                 }
-                while (((object)handler != (object)handler2));
-                return;
+                while (((object)current != (object)expected));
             }
 		}
 
@@ -603,29 +602,28 @@ namespace AxCALENDARLib
 		{
 			add
             {
-				_DCalendarEvents_OnDayDblClickEventHandler handler = _DCalendarEvents_OnDayDblClickEvent;
-                _DCalendarEvents_OnDayDblClickEventHandler handler2;
+				_DCalendarEvents_OnDayDblClickEventHandler current = onDayDblClickHandlers;
+                _DCalendarEvents_OnDayDblClickEventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    _DCalendarEvents_OnDayDblClickEventHandler handler3 = (_DCalendarEvents_OnDayDblClickEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = Interlocked.CompareExchange(ref _DCalendarEvents_OnDayDblClickEvent, handler3, handler2);
+                    expected = current;
+                    _DCalendarEvents_OnDayDblClickEventHandler updated = (_DCalendarEvents_OnDayDblClickEventHandler)System.Delegate.Combine(expected, value);
+                    current = Interlocked.CompareExchange(ref onDayDblClickHandlers, updated, expected);
                 }
-                while (((object)handler != (object)handler2));
+                while (((object)current != (object)expected));
             }
 
 			remove
             {
-				_DCalendarEvents_OnDayDblClickEventHandler handler = _DCalendarEvents_OnDayDblClickEvent;
-                _DCalendarEvents_OnDayDblClickEventHandler handler2;
+				_DCalendarEvents_OnDayDblClickEventHandler current = onDayDblClickHandlers;
+                _DCalendarEvents_OnDayDblClickEventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    _DCalendarEvents_OnDayDblClickEventHandler handler3 = (_DCalendarEvents_OnDayDblClickEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = Interlocked.CompareExchange(ref _DCalendarEvents_OnDayDblClickEvent, handler3, handler2);
+                    expected = current;
+                    _DCalendarEvents_OnDayDblClickEventHandler updated = (_DCalendarEvents_OnDayDblClickEventHandler)System.Delegate.Remove(expected, value);
+                    current = Interlocked.CompareExchange(ref onDayDblClickHandlers, updated, expected);
                 }
-                while (((object)handler != (object)handler2));
-                return;
+                while (((object)current != (object)expected));
             }
 		}
 
@@ -640,29 +638,28 @@ namespace AxCALENDARLib
 		{
 			add
             {
-				EventHandler handler = _DCalendarEvents_ActivateEvent;
-                EventHandler handler2;
+				EventHandler current = activateHandlers;
+                EventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Combine(handler2, value);
-                    handler = Interlocked.CompareExchange(ref _DCalendarEvents_ActivateEvent, handler3, handler2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)System.Delegate.Combine(expected, value);
+                    current = Interlocked.CompareExchange(ref activateHandlers, updated, expected);
                 }
-                while (((object)handler != (object)handler2));
+                while (((object)current != (object)expected));
             }
 
 			remove
             {
-				EventHandler handler = _DCalendarEvents_ActivateEvent;
-                EventHandler handler2;
+				EventHandler current = activateHandlers;
+                EventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    EventHandler handler3 = (EventHandler)System.Delegate.Remove(handler2, value);
-                    handler = Interlocked.CompareExchange(ref _DCalendarEvents_ActivateEvent, handler3, handler2);
+                    expected = current;
+                    EventHandler updated = (EventHandler)System.Delegate.Remove(expected, value);
+                    current = Interlocked.CompareExchange(ref activateHandlers, updated, expected);
                 }
-                while (((object)handler != (object)handler2));
-                return;
+                while (((object)current != (object)expected));
             }
 		}
 
@@ -677,29 +674,28 @@ namespace AxCALENDARLib
 		{
 			add
             {
-				_DCalendarEvents_OnRightClickEventHandler handler = _DCalendarEvents_OnRightClickEvent;
-                _DCalendarEvents_OnRightClickEventHandler handler2;
+				_DCalendarEvents_OnRightClickEventHandler current = onRightClickHandlers;
+                _DCalendarEvents_OnRightClickEventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    _DCalendarEvents_OnRightClickEventHandler handler3 = (_DCalendarEvents_OnRightClickEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = Interlocked.CompareExchange(ref _DCalendarEvents_OnRightClickEvent, handler3, handler2);
+                    expected = current;
+                    _DCalendarEvents_OnRightClickEventHandler updated = (_DCalendarEvents_OnRightClickEventHandler)System.Delegate.Combine(expected, value);
+                    current = Interlocked.CompareExchange(ref onRightClickHandlers, updated, expected);
                 }
-                while (((object)handler != (object)handler2));
+                while (((object)current != (object)expected));
             }
 
 			remove
             {
-				_DCalendarEvents_OnRightClickEventHandler handler = _DCalendarEvents_OnRightClickEvent;
-                _DCalendarEvents_OnRightClickEventHandler handler2;
+				_DCalendarEvents_OnRightClickEventHandler current = onRightClickHandlers;
+                _DCalendarEvents_OnRightClickEventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    _DCalendarEvents_OnRightClickEventHandler handler3 = (_DCalendarEvents_OnRightClickEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = Interlocked.CompareExchange(ref _DCalendarEvents_OnRightClickEvent, handler3, handler2);
+                    expected = current;
+                    _DCalendarEvents_OnRightClickEventHandler updated = (_DCalendarEvents_OnRightClickEventHandler)System.Delegate.Remove(expected, value);
+                    current = Interlocked.CompareExchange(ref onRightClickHandlers, updated, expected);
                 }
-                while (((object)handler != (object)handler2));
-                return;
+                while (((object)current != (object)expected));
             }
 		}
 
@@ -714,29 +710,28 @@ namespace AxCALENDARLib
 		{
 			add
             {
-				_DCalendarEvents_OnDayClickUnicodeEventHandler handler = _DCalendarEvents_OnDayClickUnicodeEvent;
-                _DCalendarEvents_OnDayClickUnicodeEventHandler handler2;
+				_DCalendarEvents_OnDayClickUnicodeEventHandler current = onDayClickUnicodeHandlers;
+                _DCalendarEvents_OnDayClickUnicodeEventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    _DCalendarEvents_OnDayClickUnicodeEventHandler handler3 = (_DCalendarEvents_OnDayClickUnicodeEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = Interlocked.CompareExchange(ref _DCalendarEvents_OnDayClickUnicodeEvent, handler3, handler2);
+                    expected = current;
+                    _DCalendarEvents_OnDayClickUnicodeEventHandler updated = (_DCalendarEvents_OnDayClickUnicodeEventHandler)System.Delegate.Combine(expected, value);
+                    current = Interlocked.CompareExchange(ref onDayClickUnicodeHandlers, updated, expected);
                 }
-                while (((object)handler != (object)handler2));
+                while (((object)current != (object)expected));
             }
 
 			remove
             {
-				_DCalendarEvents_OnDayClickUnicodeEventHandler handler = _DCalendarEvents_OnDayClickUnicodeEvent;
-                _DCalendarEvents_OnDayClickUnicodeEventHandler handler2;
+				_DCalendarEvents_OnDayClickUnicodeEventHandler current = onDayClickUnicodeHandlers;
+                _DCalendarEvents_OnDayClickUnicodeEventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    _DCalendarEvents_OnDayClickUnicodeEventHandler handler3 = (_DCalendarEvents_OnDayClickUnicodeEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = Interlocked.CompareExchange(ref _DCalendarEvents_OnDayClickUnicodeEvent, handler3, handler2);
+                    expected = current;
+                    _DCalendarEvents_OnDayClickUnicodeEventHandler updated = (_DCalendarEvents_OnDayClickUnicodeEventHandler)System.Delegate.Remove(expected, value);
+                    current = Interlocked.CompareExchange(ref onDayClickUnicodeHandlers, updated, expected);
                 }
-                while (((object)handler != (object)handler2));
-                return;
+                while (((object)current != (object)expected));
             }
 		}
 
@@ -751,29 +746,28 @@ namespace AxCALENDARLib
 		{
 			add
             {
-				_DCalendarEvents_OnDayDblClickUnicodeEventHandler handler = _DCalendarEvents_OnDayDblClickUnicodeEvent;
-                _DCalendarEvents_OnDayDblClickUnicodeEventHandler handler2;
+				_DCalendarEvents_OnDayDblClickUnicodeEventHandler current = onDayDblClickUnicodeHandlers;
+                _DCalendarEvents_OnDayDblClickUnicodeEventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    _DCalendarEvents_OnDayDblClickUnicodeEventHandler handler3 = (_DCalendarEvents_OnDayDblClickUnicodeEventHandler)System.Delegate.Combine(handler2, value);
-                    handler = Interlocked.CompareExchange(ref _DCalendarEvents_OnDayDblClickUnicodeEvent, handler3, handler2);
+                    expected = current;
+                    _DCalendarEvents_OnDayDblClickUnicodeEventHandler updated = (_DCalendarEvents_OnDayDblClickUnicodeEventHandler)System.Delegate.Combine(expected, value);
+                    current = Interlocked.CompareExchange(ref onDayDblClickUnicodeHandlers, updated, expected);
                 }
-                while (((object)handler != (object)handler2));
+                while (((object)current != (object)expected));
             }
 
 			remove
             {
-				_DCalendarEvents_OnDayDblClickUnicodeEventHandler handler = _DCalendarEvents_OnDayDblClickUnicodeEvent;
-                _DCalendarEvents_OnDayDblClickUnicodeEventHandler handler2;
+				_DCalendarEvents_OnDayDblClickUnicodeEventHandler current = onDayDblClickUnicodeHandlers;
+                _DCalendarEvents_OnDayDblClickUnicodeEventHandler expected;
                 do
                 {
-                    handler2 = handler;
-                    _DCalendarEvents_OnDayDblClickUnicodeEventHandler handler3 = (_DCalendarEvents_OnDayDblClickUnicodeEventHandler)System.Delegate.Remove(handler2, value);
-                    handler = Interlocked.CompareExchange(ref _DCalendarEvents_OnDayDblClickUnicodeEvent, handler3, handler2);
+                    expected = current;
+                    _DCalendarEvents_OnDayDblClickUnicodeEventHandler updated = (_DCalendarEvents_OnDayDblClickUnicodeEventHandler)System.Delegate.Remove(expected, value);
+                    current = Interlocked.CompareExchange(ref onDayDblClickUnicodeHandlers, updated, expected);
                 }
-                while (((object)handler != (object)handler2));
-                return;
+                while (((object)current != (object)expected));
             }
 		}
 		#endregion
@@ -1171,19 +1165,19 @@ namespace AxCALENDARLib
         {
 			// Forwarding happens only when a handler is subscribed. With no subscribers, the event
 			// from the control is dropped and nothing is invoked.
-			if ((this._DCalendarEvents_OnDayClickEvent != null))
+			if ((this.onDayClickHandlers != null))
 			{
 				// The sender and arguments come from the multicaster unchanged. Handlers run on
 				// whatever thread the COM control raises the event on.
-				this._DCalendarEvents_OnDayClickEvent(sender, e);
+				this.onDayClickHandlers(sender, e);
 			}
 		}
 		/// <summary>Forwards the OnDayDblClick event to the containing AxHost ActiveX control.</summary>
         internal void RaiseOnOnDayDblClick(object sender, _DCalendarEvents_OnDayDblClickEvent e)
         {
-			if ((this._DCalendarEvents_OnDayDblClickEvent != null))
+			if ((this.onDayDblClickHandlers != null))
 			{
-				this._DCalendarEvents_OnDayDblClickEvent(sender, e);
+				this.onDayDblClickHandlers(sender, e);
 			}
 		}
 		/// <summary>Forwards the Activate event to the containing AxHost ActiveX control.</summary>
@@ -1191,9 +1185,9 @@ namespace AxCALENDARLib
         {
 			// Activate uses the plain EventHandler. Its arguments come from the multicaster as
 			// given.
-			if ((this._DCalendarEvents_ActivateEvent != null))
+			if ((this.activateHandlers != null))
 			{
-				this._DCalendarEvents_ActivateEvent(sender, e);
+				this.activateHandlers(sender, e);
 			}
 		}
 		/// <summary>Forwards the OnRightClick event to the containing AxHost ActiveX control.</summary>
@@ -1201,9 +1195,9 @@ namespace AxCALENDARLib
         {
 			// Only right clicks reported by the control's own event reach this list.
 			// Control.MouseClick on the host is a separate path.
-			if ((this._DCalendarEvents_OnRightClickEvent != null))
+			if ((this.onRightClickHandlers != null))
 			{
-				this._DCalendarEvents_OnRightClickEvent(sender, e);
+				this.onRightClickHandlers(sender, e);
 			}
 		}
 		/// <summary>Forwards the OnDayClickUnicode event to the containing AxHost ActiveX control.</summary>
@@ -1211,17 +1205,17 @@ namespace AxCALENDARLib
         {
 			// The Unicode click events have their own handler lists. Subscribing to OnDayClick
 			// does not deliver OnDayClickUnicode, and the reverse is also true.
-			if ((this._DCalendarEvents_OnDayClickUnicodeEvent != null))
+			if ((this.onDayClickUnicodeHandlers != null))
 			{
-				this._DCalendarEvents_OnDayClickUnicodeEvent(sender, e);
+				this.onDayClickUnicodeHandlers(sender, e);
 			}
 		}
 		/// <summary>Forwards the OnDayDblClickUnicode event to the containing AxHost ActiveX control.</summary>
         internal void RaiseOnOnDayDblClickUnicode(object sender, _DCalendarEvents_OnDayDblClickUnicodeEvent e)
         {
-			if ((this._DCalendarEvents_OnDayDblClickUnicodeEvent != null))
+			if ((this.onDayDblClickUnicodeHandlers != null))
 			{
-				this._DCalendarEvents_OnDayDblClickUnicodeEvent(sender, e);
+				this.onDayDblClickUnicodeHandlers(sender, e);
 			}
 		}
 		#endregion
