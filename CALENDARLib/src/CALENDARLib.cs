@@ -34,19 +34,19 @@ namespace CALENDARLib
         /// The control calls this for every sink on each day click. The null check skips sinks that
         /// were subscribed for a different event.
         /// </summary>
-        public void OnDayClick(short iYear, short iMonth, short iDay, string strUser)
+        public void OnDayClick(short iYear, short iMonth, short iDay, string strText)
         {
             if ((m_OnDayClickDelegate != null))
             {
-                m_OnDayClickDelegate(iYear, iMonth, iDay, strUser);
+                m_OnDayClickDelegate(iYear, iMonth, iDay, strText);
             }
         }
 
-        public void OnDayDblClick(short iYear, short iMonth, short iDay, string strUser)
+        public void OnDayDblClick(short iYear, short iMonth, short iDay, string strText)
         {
             if ((m_OnDayDblClickDelegate != null))
             {
-                m_OnDayDblClickDelegate(iYear, iMonth, iDay, strUser);
+                m_OnDayDblClickDelegate(iYear, iMonth, iDay, strText);
             }
         }
 
@@ -70,26 +70,26 @@ namespace CALENDARLib
         }
 
         /// <summary>
-        /// strUser is passed by ref, so a value the handler assigns is returned to this method's
+        /// strText is passed by ref, so a value the handler assigns is returned to this method's
         /// caller.
         /// </summary>
-        public void OnDayClickUnicode(short iYear, short iMonth, short iDay, ref string strUser)
+        public void OnDayClickUnicode(short iYear, short iMonth, short iDay, ref string strText)
         {
             if ((m_OnDayClickUnicodeDelegate != null))
             {
-                m_OnDayClickUnicodeDelegate(iYear, iMonth, iDay, ref strUser);
+                m_OnDayClickUnicodeDelegate(iYear, iMonth, iDay, ref strText);
             }
         }
 
         /// <summary>
-        /// As with OnDayClickUnicode, the handler can replace strUser and the caller gets back the
+        /// As with OnDayClickUnicode, the handler can replace strText and the caller gets back the
         /// new value.
         /// </summary>
-        public void OnDayDblClickUnicode(short iYear, short iMonth, short iDay, ref string strUser)
+        public void OnDayDblClickUnicode(short iYear, short iMonth, short iDay, ref string strText)
         {
             if ((m_OnDayDblClickUnicodeDelegate != null))
             {
-                m_OnDayDblClickUnicodeDelegate(iYear, iMonth, iDay, ref strUser);
+                m_OnDayDblClickUnicodeDelegate(iYear, iMonth, iDay, ref strText);
             }
         }
 
@@ -127,10 +127,10 @@ namespace CALENDARLib
         private void Init()
         {
             System.Runtime.InteropServices.ComTypes.IConnectionPoint tempConnectionPoint = null;
-            System.Guid CLSID_DCalendarEvents;
+            System.Guid IID_DCalendarEvents;
             // These 16 bytes form the interface id passed to FindConnectionPoint. Guid(byte[])
             // accepts only an array of exactly 16 bytes.
-            byte[] CLSID_DCalendarEvents_Bytes = new byte[]
+            byte[] IID_DCalendarEvents_Bytes = new byte[]
             {
                 129,
                 71,
@@ -148,12 +148,12 @@ namespace CALENDARLib
                 204,
                 140,
                 37};
-            CLSID_DCalendarEvents = new System.Guid(CLSID_DCalendarEvents_Bytes);
+            IID_DCalendarEvents = new System.Guid(IID_DCalendarEvents_Bytes);
             // If the control has no connection point for this id, the call throws before
             // m_ConnectionPoint is assigned. The field then stays null and the next add calls Init
             // again.
-            m_ConnectionPointContainer.FindConnectionPoint(ref CLSID_DCalendarEvents, out tempConnectionPoint);
-            m_ConnectionPoint = ((System.Runtime.InteropServices.ComTypes.IConnectionPoint)(tempConnectionPoint));
+            m_ConnectionPointContainer.FindConnectionPoint(ref IID_DCalendarEvents, out tempConnectionPoint);
+            m_ConnectionPoint = tempConnectionPoint;
             m_aEventSinkHelpers = new System.Collections.ArrayList();
         }
 
