@@ -1118,7 +1118,7 @@ namespace AxCALENDARLib
 		
 		 
 		/// <summary>
-        /// Attaches the Ocx COM object to the containg ActiveX object.
+        /// Attaches the Ocx COM object to the containing ActiveX object.
         /// </summary>
         /// <remarks>
         /// Supported by the OCX.
